@@ -57,8 +57,8 @@ namespace BinaryEditorBase
         public static void BinaryWrite(string FileName, long address, ref byte[] data)
         {
 
-            // ファイル作成モードでストリームを取得
-            FileStream binaryWriteStream = new FileStream(FileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+            // ファイルを開く(無ければ作成する)モードでストリームを取得
+            FileStream binaryWriteStream = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
 
             // ストリームが取得できなかったら、何もせずに終える
             if (binaryWriteStream == null || address < 0)
