@@ -18,38 +18,40 @@ namespace BinaryEditorBase
             List<byte> fileData = new List<byte>();
 
             // ファイル読込モードでストリームを取得
-            FileStream binaryReadStream = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            using (FileStream binaryReadStream = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
 
-            // ストリームが取得できなかったら、ヌルバイト配列を返す
-            if (binaryReadStream == null || address < 0)
-                return fileData.ToArray();
+                // ストリームが取得できなかったら、ヌルバイト配列を返す
+                if (binaryReadStream == null || address < 0)
+                    return fileData.ToArray();
             
-            //ファイルの底を超える読み込みなら、ヌルバイト配列を返す
-            if (binaryReadStream.Length - 1 < address)
-                return fileData.ToArray();
+                //ファイルの底を超える読み込みなら、ヌルバイト配列を返す
+                if (binaryReadStream.Length - 1 < address)
+                    return fileData.ToArray();
 
-            // The length is clipped to the bytes left in the file, so a short read is not an
-            // error. With a 100-byte file, address 90 and length 20, only 10 bytes come back.
-            int readlength = length;
+                // The length is clipped to the bytes left in the file, so a short read is not an
+                // error. With a 100-byte file, address 90 and length 20, only 10 bytes come back.
+                int readlength = length;
 
-            //読み込み終わり場所がファイルの底を超えるようなら、読み込むデータ長を調整する
-            if (address + readlength > binaryReadStream.Length)
-                readlength = (int)(binaryReadStream.Length - address);
+                //読み込み終わり場所がファイルの底を超えるようなら、読み込むデータ長を調整する
+                if (address + readlength > binaryReadStream.Length)
+                    readlength = (int)(binaryReadStream.Length - address);
 
-            // バイナリ読み込みインスタンスを生成
-            BinaryReader binaryReader = new BinaryReader(binaryReadStream);
+                // バイナリ読み込みインスタンスを生成
+                BinaryReader binaryReader = new BinaryReader(binaryReadStream);
 
-            // バイナリファイルの指定位置へ移動
-            binaryReadStream.Seek(address, SeekOrigin.Begin);
+                // バイナリファイルの指定位置へ移動
+                binaryReadStream.Seek(address, SeekOrigin.Begin);
 
-            // バイナリファイルを読み込み
-            fileData.AddRange(binaryReader.ReadBytes(readlength));
+                // バイナリファイルを読み込み
+                fileData.AddRange(binaryReader.ReadBytes(readlength));
         
-            // ファイルを閉じる
-            binaryReadStream.Close();
+                // ファイルを閉じる
+                binaryReadStream.Close();
 
-            // バイナリ配列を返す
-            return fileData.ToArray();
+                // バイナリ配列を返す
+                return fileData.ToArray();
+            }
         }
 
 
@@ -58,23 +60,25 @@ namespace BinaryEditorBase
         {
 
             // ファイルを開く(無ければ作成する)モードでストリームを取得
-            FileStream binaryWriteStream = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+            using (FileStream binaryWriteStream = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite))
+            {
 
-            // ストリームが取得できなかったら、何もせずに終える
-            if (binaryWriteStream == null || address < 0)
-                return;
+                // ストリームが取得できなかったら、何もせずに終える
+                if (binaryWriteStream == null || address < 0)
+                    return;
 
-            // バイナリ書き込みインスタンスを生成
-            BinaryWriter binaryWriter = new BinaryWriter(binaryWriteStream);
+                // バイナリ書き込みインスタンスを生成
+                BinaryWriter binaryWriter = new BinaryWriter(binaryWriteStream);
 
-            // バイナリファイルの指定位置へ移動
-            binaryWriteStream.Seek(address, SeekOrigin.Begin);
+                // バイナリファイルの指定位置へ移動
+                binaryWriteStream.Seek(address, SeekOrigin.Begin);
 
-            // バイナリファイルを書き込み
-            binaryWriter.Write(data);
+                // バイナリファイルを書き込み
+                binaryWriter.Write(data);
 
-            // ファイルを閉じる
-            binaryWriteStream.Close();
+                // ファイルを閉じる
+                binaryWriteStream.Close();
+            }
         }
     }
 
